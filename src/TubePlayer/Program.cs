@@ -15,6 +15,7 @@ namespace TubePlayer
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            DeployOnFirstStart("Data\\VideosDB.xml", "\\Data");
             Application.Run(new FormMain());
         }
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
-using MyTubePlayer.VideoHosts;
 
 namespace MyTubePlayer.Classes.URLProcessors
 {

@@ -1,0 +1,104 @@
+namespace TubePlayer
+{
+    partial class FormMain
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.listViewVideos = new System.Windows.Forms.ListView();
+            this.columnTitle = new System.Windows.Forms.ColumnHeader();
+            this.columnOrigin = new System.Windows.Forms.ColumnHeader();
+            this.columnFile = new System.Windows.Forms.ColumnHeader();
+            this.buttonSupportedSites = new System.Windows.Forms.Button();
+            this.buttonSettings = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // listViewVideos
+            // 
+            this.listViewVideos.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.listViewVideos.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.columnTitle,
+            this.columnOrigin,
+            this.columnFile});
+            this.listViewVideos.FullRowSelect = true;
+            this.listViewVideos.Location = new System.Drawing.Point(12, 70);
+            this.listViewVideos.Name = "listViewVideos";
+            this.listViewVideos.Size = new System.Drawing.Size(660, 300);
+            this.listViewVideos.TabIndex = 10;
+            this.listViewVideos.View = System.Windows.Forms.View.Details;
+            // 
+            // columnTitle
+            // 
+            this.columnTitle.Text = "Title";
+            this.columnTitle.Width = 200;
+            // 
+            // columnOrigin
+            // 
+            this.columnOrigin.Text = "Origin";
+            this.columnOrigin.Width = 220;
+            // 
+            // columnFile
+            // 
+            this.columnFile.Text = "File";
+            this.columnFile.Width = 220;
+            // 
+            // buttonSupportedSites
+            // 
+            this.buttonSupportedSites.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonSupportedSites.Image = global::MyTubePlayer.Properties.Resources.button_info;
+            this.buttonSupportedSites.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.buttonSupportedSites.Location = new System.Drawing.Point(452, 380);
+            this.buttonSupportedSites.Name = "buttonSupportedSites";
+            this.buttonSupportedSites.Size = new System.Drawing.Size(120, 30);
+            this.buttonSupportedSites.TabIndex = 13;
+            this.buttonSupportedSites.Text = "Supported sites";
+            this.buttonSupportedSites.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.buttonSupportedSites.Click += new System.EventHandler(this.buttonSupportedSites_Click);
+            // 
+            // buttonSettings
+            // 
+            this.buttonSettings.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonSettings.Image = global::MyTubePlayer.Properties.Resources.tools;
+            this.buttonSettings.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.buttonSettings.Location = new System.Drawing.Point(582, 380);
+            this.buttonSettings.Name = "buttonSettings";
+            this.buttonSettings.Size = new System.Drawing.Size(90, 30);
+            this.buttonSettings.TabIndex = 14;
+            this.buttonSettings.Text = "Settings";
+            this.buttonSettings.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.buttonSettings.Click += new System.EventHandler(this.buttonSettings_Click);
+            // 
+            // FormMain
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(684, 420);
+            this.Controls.Add(this.listViewVideos);
+            this.Controls.Add(this.buttonSupportedSites);
+            this.Controls.Add(this.buttonSettings);
+            this.MinimumSize = new System.Drawing.Size(600, 300);
+            this.Name = "FormMain";
+            this.Text = "MyTubePlayer";
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.ListView listViewVideos;
+        private System.Windows.Forms.ColumnHeader columnTitle;
+        private System.Windows.Forms.ColumnHeader columnOrigin;
+        private System.Windows.Forms.ColumnHeader columnFile;
+        private System.Windows.Forms.Button buttonSupportedSites;
+        private System.Windows.Forms.Button buttonSettings;
+    }
+}
