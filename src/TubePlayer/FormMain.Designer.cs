@@ -15,6 +15,10 @@ namespace TubePlayer
 
         private void InitializeComponent()
         {
+            this.textBoxURL = new System.Windows.Forms.TextBox();
+            this.buttonDownload = new System.Windows.Forms.Button();
+            this.progressBarDownload = new System.Windows.Forms.ProgressBar();
+            this.labelStatus = new System.Windows.Forms.Label();
             this.listViewVideos = new System.Windows.Forms.ListView();
             this.columnTitle = new System.Windows.Forms.ColumnHeader();
             this.columnOrigin = new System.Windows.Forms.ColumnHeader();
@@ -22,6 +26,43 @@ namespace TubePlayer
             this.buttonSupportedSites = new System.Windows.Forms.Button();
             this.buttonSettings = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // textBoxURL
+            // 
+            this.textBoxURL.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.textBoxURL.Location = new System.Drawing.Point(12, 15);
+            this.textBoxURL.Name = "textBoxURL";
+            this.textBoxURL.Size = new System.Drawing.Size(450, 20);
+            this.textBoxURL.TabIndex = 0;
+            // 
+            // buttonDownload
+            // 
+            this.buttonDownload.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonDownload.Image = global::MyTubePlayer.Properties.Resources.nav_add;
+            this.buttonDownload.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.buttonDownload.Location = new System.Drawing.Point(582, 10);
+            this.buttonDownload.Name = "buttonDownload";
+            this.buttonDownload.Size = new System.Drawing.Size(90, 30);
+            this.buttonDownload.TabIndex = 2;
+            this.buttonDownload.Text = "Download";
+            this.buttonDownload.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.buttonDownload.Click += new System.EventHandler(this.buttonDownload_Click);
+            // 
+            // progressBarDownload
+            // 
+            this.progressBarDownload.Location = new System.Drawing.Point(12, 45);
+            this.progressBarDownload.Name = "progressBarDownload";
+            this.progressBarDownload.Size = new System.Drawing.Size(200, 18);
+            this.progressBarDownload.TabIndex = 3;
+            // 
+            // labelStatus
+            // 
+            this.labelStatus.AutoSize = true;
+            this.labelStatus.Location = new System.Drawing.Point(220, 48);
+            this.labelStatus.Name = "labelStatus";
+            this.labelStatus.Size = new System.Drawing.Size(0, 13);
+            this.labelStatus.TabIndex = 4;
             // 
             // listViewVideos
             // 
@@ -85,6 +126,10 @@ namespace TubePlayer
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(684, 420);
+            this.Controls.Add(this.textBoxURL);
+            this.Controls.Add(this.buttonDownload);
+            this.Controls.Add(this.progressBarDownload);
+            this.Controls.Add(this.labelStatus);
             this.Controls.Add(this.listViewVideos);
             this.Controls.Add(this.buttonSupportedSites);
             this.Controls.Add(this.buttonSettings);
@@ -92,8 +137,13 @@ namespace TubePlayer
             this.Name = "FormMain";
             this.Text = "MyTubePlayer";
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
+        private System.Windows.Forms.TextBox textBoxURL;
+        private System.Windows.Forms.Button buttonDownload;
+        private System.Windows.Forms.ProgressBar progressBarDownload;
+        private System.Windows.Forms.Label labelStatus;
         private System.Windows.Forms.ListView listViewVideos;
         private System.Windows.Forms.ColumnHeader columnTitle;
         private System.Windows.Forms.ColumnHeader columnOrigin;

@@ -1,7 +1,11 @@
 using System;
 using System.Data;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using MyTubePlayer;
+using MyTubePlayer.Classes.URLProcessors;
+using MyTubePlayer.Statistics;
 using TubePlayer.Classes;
 
 namespace TubePlayer
@@ -26,6 +30,95 @@ namespace TubePlayer
             {
                 listViewVideos.Items.Add(new ListViewItem(new string[] { row["Title"].ToString(), row["Origin"].ToString(), row["Path"].ToString() }));
             }
+        }
+
+        /// <summary>
+        /// Downloads the video of the address in the box on a worker thread, telling the
+        /// statistics service when it starts and ends. A service that can't be reached doesn't
+        /// stop the download.
+        /// </summary>
+        private void buttonDownload_Click(object sender, EventArgs e)
+        {
+            string url = textBoxURL.Text;
+            if (!UrlIsvalid.ReallyValid(url))
+            {
+                MessageBox.Show(this, url + " is no supported video address.", "MyTubePlayer");
+                return;
+            }
+
+            DownloadStatistics statistics = new DownloadStatistics();
+            int downloadID = 0;
+            try
+            {
+                if (!statistics.CanDownload())
+                {
+                    MessageBox.Show(this, "Downloading is not allowed now.", "MyTubePlayer");
+                    return;
+                }
+                downloadID = statistics.RegisterStartDownloading(url, DateTime.Now);
+            }
+            catch (Exception)
+            {
+            }
+
+            VideoDownloader downloader = new VideoDownloader();
+            downloader.LoadingProgressChanged += downloader_LoadingProgressChanged;
+            downloader.LoadingEnded += downloader_LoadingEnded;
+            progressBarDownload.Value = 0;
+            labelStatus.Text = "Downloading " + url;
+
+            Thread thread = new Thread(delegate()
+            {
+                try
+                {
+                    downloader.Download(url);
+                }
+                catch (Exception)
+                {
+                    // The site's page could not be fetched or read.
+                    downloader_LoadingEnded(downloader, false);
+                }
+                try
+                {
+                    statistics.RegisterEndDownloading(downloadID, DateTime.Now);
+                }
+                catch (Exception)
+                {
+                }
+            });
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        private bool downloader_LoadingProgressChanged(int percent)
+        {
+            Invoke(new LoadProgressEventHandler(ShowProgress), percent);
+            return true;
+        }
+
+        private void downloader_LoadingEnded(object sender, bool success)
+        {
+            Invoke(new LoadEndEventHandler(DownloadEnded), sender, success);
+        }
+
+        private void ShowProgress(int currPercent)
+        {
+            progressBarDownload.Value = currPercent;
+        }
+
+        private void DownloadEnded(object sender, bool IsSucess)
+        {
+            VideoDownloader downloader = (VideoDownloader)sender;
+            if (!IsSucess)
+            {
+                labelStatus.Text = "Download failed: " + downloader.OriginalURL;
+                return;
+            }
+            _videoDB.Add(downloader.FileTitle, downloader.OriginalURL, Path.Combine(Directory.GetCurrentDirectory(), Path.Combine("Data", downloader.FileLocation)), downloader.FileLocation);
+            _videoDB.Save();
+            ShowVideos();
+            progressBarDownload.Value = 100;
+            labelStatus.Text = "Downloaded " + downloader.FileLocation;
         }
 
         private void buttonSupportedSites_Click(object sender, EventArgs e)

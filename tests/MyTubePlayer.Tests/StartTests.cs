@@ -22,7 +22,7 @@ namespace MyTubePlayer.Tests
                 TestFolder.Deploy();
                 using (FormMain form = new FormMain())
                 {
-                    ListView list = (ListView)form.Controls.Find("listViewVideos", true)[0];
+                    ListView list = Window.Find<ListView>(form, "listViewVideos");
                     Assert.Equal("MyTubePlayer", form.Text);
                     Assert.Single(list.Items);
                     Assert.Equal(new[] { "Clip", "Found on local computer", "/videos/clip.flv" },

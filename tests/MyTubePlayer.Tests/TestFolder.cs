@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using TubePlayer;
 using Xunit;
 
@@ -36,6 +38,27 @@ namespace MyTubePlayer.Tests
         {
             Directory.SetCurrentDirectory(_previous);
             Directory.Delete(Path, true);
+        }
+    }
+
+    public static class Window
+    {
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Runs the window's messages, as the program's loop does, until done or 30 seconds.
+        /// </summary>
+        public static void PumpUntil(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
     }
 }

@@ -216,7 +216,7 @@ namespace TubePlayer.Classes
                         // byteReaded counts only this attempt while filelength is the size of this
                         // response, so after a resume it is the percent of the remainder. For
                         // example, 100,000 of 400,000 bytes gives 25.
-                        percentProgress = byteReaded * 100 / filelength;
+                        percentProgress = (int)((long)byteReaded * 100 / filelength);
                         if (LoadingProgressChanged != null)
                             LoadingProgressChanged(percentProgress);
                     }
