@@ -64,6 +64,10 @@ namespace MyTubePlayer
             sd.DirectoryEvent += new ScanDirectory.DirectoryEventHandler(New_DirectoryEvent);
             
             ScanDelegate d = sd.WalkDirectory;
+
+            // The handlers' Invoke needs the window's handle, which a short walk would otherwise
+            // finish before ShowDialog makes.
+            CreateHandle();
             
             // The walk runs on a thread-pool thread, so the modal dialog below keeps the UI
             // responsive while files are found.

@@ -16,6 +16,7 @@ namespace TubePlayer
         private void InitializeComponent()
         {
             this.textBoxURL = new System.Windows.Forms.TextBox();
+            this.buttonFromBrowser = new System.Windows.Forms.Button();
             this.buttonDownload = new System.Windows.Forms.Button();
             this.progressBarDownload = new System.Windows.Forms.ProgressBar();
             this.labelStatus = new System.Windows.Forms.Label();
@@ -23,6 +24,8 @@ namespace TubePlayer
             this.columnTitle = new System.Windows.Forms.ColumnHeader();
             this.columnOrigin = new System.Windows.Forms.ColumnHeader();
             this.columnFile = new System.Windows.Forms.ColumnHeader();
+            this.buttonScan = new System.Windows.Forms.Button();
+            this.buttonFeedback = new System.Windows.Forms.Button();
             this.buttonSupportedSites = new System.Windows.Forms.Button();
             this.buttonSettings = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -35,6 +38,16 @@ namespace TubePlayer
             this.textBoxURL.Name = "textBoxURL";
             this.textBoxURL.Size = new System.Drawing.Size(450, 20);
             this.textBoxURL.TabIndex = 0;
+            // 
+            // buttonFromBrowser
+            // 
+            this.buttonFromBrowser.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonFromBrowser.Location = new System.Drawing.Point(472, 10);
+            this.buttonFromBrowser.Name = "buttonFromBrowser";
+            this.buttonFromBrowser.Size = new System.Drawing.Size(100, 30);
+            this.buttonFromBrowser.TabIndex = 1;
+            this.buttonFromBrowser.Text = "From browser";
+            this.buttonFromBrowser.Click += new System.EventHandler(this.buttonFromBrowser_Click);
             // 
             // buttonDownload
             // 
@@ -95,6 +108,32 @@ namespace TubePlayer
             this.columnFile.Text = "File";
             this.columnFile.Width = 220;
             // 
+            // buttonScan
+            // 
+            this.buttonScan.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.buttonScan.Image = global::MyTubePlayer.Properties.Resources.find;
+            this.buttonScan.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.buttonScan.Location = new System.Drawing.Point(12, 380);
+            this.buttonScan.Name = "buttonScan";
+            this.buttonScan.Size = new System.Drawing.Size(140, 30);
+            this.buttonScan.TabIndex = 11;
+            this.buttonScan.Text = "Scan for FLV files";
+            this.buttonScan.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.buttonScan.Click += new System.EventHandler(this.buttonScan_Click);
+            // 
+            // buttonFeedback
+            // 
+            this.buttonFeedback.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.buttonFeedback.Image = global::MyTubePlayer.Properties.Resources.mail;
+            this.buttonFeedback.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.buttonFeedback.Location = new System.Drawing.Point(162, 380);
+            this.buttonFeedback.Name = "buttonFeedback";
+            this.buttonFeedback.Size = new System.Drawing.Size(120, 30);
+            this.buttonFeedback.TabIndex = 12;
+            this.buttonFeedback.Text = "Send feedback";
+            this.buttonFeedback.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.buttonFeedback.Click += new System.EventHandler(this.buttonFeedback_Click);
+            // 
             // buttonSupportedSites
             // 
             this.buttonSupportedSites.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
@@ -127,10 +166,13 @@ namespace TubePlayer
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(684, 420);
             this.Controls.Add(this.textBoxURL);
+            this.Controls.Add(this.buttonFromBrowser);
             this.Controls.Add(this.buttonDownload);
             this.Controls.Add(this.progressBarDownload);
             this.Controls.Add(this.labelStatus);
             this.Controls.Add(this.listViewVideos);
+            this.Controls.Add(this.buttonScan);
+            this.Controls.Add(this.buttonFeedback);
             this.Controls.Add(this.buttonSupportedSites);
             this.Controls.Add(this.buttonSettings);
             this.MinimumSize = new System.Drawing.Size(600, 300);
@@ -141,6 +183,7 @@ namespace TubePlayer
         }
 
         private System.Windows.Forms.TextBox textBoxURL;
+        private System.Windows.Forms.Button buttonFromBrowser;
         private System.Windows.Forms.Button buttonDownload;
         private System.Windows.Forms.ProgressBar progressBarDownload;
         private System.Windows.Forms.Label labelStatus;
@@ -148,6 +191,8 @@ namespace TubePlayer
         private System.Windows.Forms.ColumnHeader columnTitle;
         private System.Windows.Forms.ColumnHeader columnOrigin;
         private System.Windows.Forms.ColumnHeader columnFile;
+        private System.Windows.Forms.Button buttonScan;
+        private System.Windows.Forms.Button buttonFeedback;
         private System.Windows.Forms.Button buttonSupportedSites;
         private System.Windows.Forms.Button buttonSettings;
     }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using MyTubePlayer;
+using MyTubePlayer.Classes;
 using MyTubePlayer.Classes.URLProcessors;
 using MyTubePlayer.Statistics;
 using TubePlayer.Classes;
@@ -119,6 +120,52 @@ namespace TubePlayer
             ShowVideos();
             progressBarDownload.Value = 100;
             labelStatus.Text = "Downloaded " + downloader.FileLocation;
+        }
+
+        /// <summary>
+        /// Puts the first supported video address among the open browser windows into the box.
+        /// </summary>
+        private void buttonFromBrowser_Click(object sender, EventArgs e)
+        {
+            // An address, then its window's title, for each window.
+            string[] windows = IEConnector.GetIEURL();
+            for (int i = 0; i < windows.Length; i += 2)
+            {
+                if (UrlIsvalid.ReallyValid(windows[i]))
+                {
+                    textBoxURL.Text = windows[i];
+                    IEConnector.title = windows[i + 1];
+                    return;
+                }
+            }
+            MessageBox.Show(this, "No supported video is open in Internet Explorer.", "MyTubePlayer");
+        }
+
+        private void buttonScan_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                using (DirScan scan = new DirScan())
+                {
+                    scan.VideoDB = _videoDB;
+                    scan.InitialFir = dialog.SelectedPath;
+                    scan.Run();
+                }
+            }
+            _videoDB.Save();
+            ShowVideos();
+        }
+
+        private void buttonFeedback_Click(object sender, EventArgs e)
+        {
+            using (FeedbackForm form = new FeedbackForm())
+            {
+                form.ShowDialog(this);
+            }
         }
 
         private void buttonSupportedSites_Click(object sender, EventArgs e)
