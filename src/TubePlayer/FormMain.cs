@@ -115,7 +115,7 @@ namespace TubePlayer
                 labelStatus.Text = "Download failed: " + downloader.OriginalURL;
                 return;
             }
-            _videoDB.Add(downloader.FileTitle, downloader.OriginalURL, Path.Combine(Directory.GetCurrentDirectory(), Path.Combine("Data", downloader.FileLocation)), downloader.FileLocation);
+            _videoDB.Add(downloader.FileTitle, downloader.OriginalURL, Path.GetFullPath(Path.Combine("Data", downloader.FileLocation)), downloader.FileLocation);
             _videoDB.Save();
             ShowVideos();
             progressBarDownload.Value = 100;
