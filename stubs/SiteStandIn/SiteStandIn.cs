@@ -1,7 +1,8 @@
 // Stand-in for what MyTubePlayer reaches over the network and these machines can't: the four
 // video sites (YouTube, Google Video, Yahoo Video, MySpace) and the statistics web service.
-// Used as the HTTP proxy it plays the sites, serving each video ID.flv of its folder; at
-// /DownloadStatistics.asmx it answers the service's four SOAP 1.1 calls and prints each one.
+// Used as the HTTP proxy it plays the sites, serving each video ID.flv of its folder, with the
+// page title in ID.title if there is one; at /DownloadStatistics.asmx it answers the service's
+// four SOAP 1.1 calls and prints each one.
 //
 //   mono SiteStandIn.exe FOLDER [--refuse] [--port N]
 //
@@ -127,7 +128,7 @@ namespace SiteStandIn
                             _tokens[id] = token;
                         }
                     }
-                    Page(context, "YouTube video " + id, "<a href=\"/get_video?video_id=" + id + "&t=" + token + "&fmt=flv\">video</a>");
+                    Page(context, Title("YouTube", id), "<a href=\"/get_video?video_id=" + id + "&t=" + token + "&fmt=flv\">video</a>");
                 }
             }
             else if (host == "www.youtube.com" && path == "/get_video")
@@ -153,7 +154,7 @@ namespace SiteStandIn
                 if (Exists(context, id))
                 {
                     string videoUrl = "http://video.google.com/videofile?docid=" + id;
-                    Page(context, "Google video " + id, "<script>var flashvars = \"videoUrl\\u003d" + HttpUtility.UrlEncode(videoUrl) + "&messagesUrl\\u003d\";</script>");
+                    Page(context, Title("Google", id), "<script>var flashvars = \"videoUrl\\u003d" + HttpUtility.UrlEncode(videoUrl) + "&messagesUrl\\u003d\";</script>");
                 }
             }
             else if (host == "video.google.com" && path == "/videofile")
@@ -165,7 +166,7 @@ namespace SiteStandIn
                 string id = query["vid"];
                 if (Exists(context, id))
                 {
-                    Page(context, "Yahoo video " + id, "<script>var y_up_id = " + id + ";</script>");
+                    Page(context, Title("Yahoo", id), "<script>var y_up_id = " + id + ";</script>");
                 }
             }
             else if (host == "cosmos.bcst.yahoo.com" && path.EndsWith("/getSequence.php"))
@@ -194,7 +195,7 @@ namespace SiteStandIn
                 string id = query["videoid"];
                 if (Exists(context, id))
                 {
-                    Page(context, "MySpace video " + id, "");
+                    Page(context, Title("MySpace", id), "");
                 }
             }
             else if (host == "content.movies.myspace.com")
@@ -223,6 +224,15 @@ namespace SiteStandIn
             }
             context.Response.StatusCode = 404;
             return false;
+        }
+
+        /// <summary>
+        /// The text of ID.title in the folder when there is one, else "SITE video ID".
+        /// </summary>
+        private string Title(string site, string id)
+        {
+            string file = Path.ChangeExtension(VideoFile(id), ".title");
+            return File.Exists(file) ? File.ReadAllText(file) : site + " video " + id;
         }
 
         private void Page(HttpListenerContext context, string title, string body)

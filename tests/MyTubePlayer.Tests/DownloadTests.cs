@@ -43,6 +43,10 @@ namespace MyTubePlayer.Tests
         [InlineData("http://video.google.com/videoplay?docid=1234567", "Googlevideo1234567.flv")]
         [InlineData("http://video.yahoo.com/watch?vid=1234567", "Yahoovideo1234567.flv")]
         [InlineData("http://vids.myspace.com/index.cfm?fuseaction=vids.individual&videoid=1234567", "MySpacevideo1234567.flv")]
+        [InlineData("http://www.youtube.com/watch?v=7654321", "Aclipintwolines.flv")]
+        [InlineData("http://video.google.com/videoplay?docid=7654321", "Aclipintwolines.flv")]
+        [InlineData("http://video.yahoo.com/watch?vid=7654321", "Aclipintwolines.flv")]
+        [InlineData("http://vids.myspace.com/index.cfm?fuseaction=vids.individual&videoid=7654321", "Aclipintwolines.flv")]
         public void DownloadsTheVideoOfEachSiteIntoDataUnderItsTitle(string url, string fileName)
         {
             using (new TestFolder())
@@ -70,6 +74,8 @@ namespace MyTubePlayer.Tests
 
                 Assert.Equal(new[] { false }, ended);
                 Assert.Equal(new[] { "VideosDB.xml" }, Directory.GetFiles("Data").Select(Path.GetFileName));
+
+                new VideoDownloader().Download("http://www.example.com/watch?v=1234567");
             }
         }
 

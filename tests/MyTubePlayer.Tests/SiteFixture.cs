@@ -7,7 +7,8 @@ namespace MyTubePlayer.Tests
 {
     /// <summary>
     /// The stand-in of the sites and of the statistics service, on a port of the tests' own,
-    /// serving 1234567.flv; the program's proxy settings and statistics address point at it.
+    /// serving 1234567.flv, and the same video as 7654321.flv under a title of two lines; the
+    /// program's proxy settings and statistics address point at it.
     /// </summary>
     public class SiteFixture : IDisposable
     {
@@ -25,6 +26,8 @@ namespace MyTubePlayer.Tests
             byte[] video = new byte[120000];
             new Random(1).NextBytes(video);
             File.WriteAllBytes(Path.Combine(Videos, "1234567.flv"), video);
+            File.WriteAllBytes(Path.Combine(Videos, "7654321.flv"), video);
+            File.WriteAllText(Path.Combine(Videos, "7654321.title"), "A clip\r\nin two lines");
             _standIn = new StandIn(Videos, false, TextWriter.Synchronized(Log));
             _standIn.Start(Port);
 

@@ -132,22 +132,20 @@ namespace TubePlayer.Classes
                     processor = new MySpaceVideoProcessor();
                     break;
                 default:
-                    // Raised without a null check, so an unknown site throws if nobody subscribed.
-                    // The method still returns true here.
-                    LoadingEnded(this, false);
-                    return true;
+                    if (LoadingEnded != null)
+                        LoadingEnded(this, false);
+                    return false;
             }
 
             // The handler must set FileURL and may set Referrer and UserAgent before the transfer
             // starts.
             processor.ProcessURL(this);
-            downloadVideo();
-            return true;
+            return downloadVideo();
         }
         #endregion
         #region Private functions
 
-        private void downloadVideo()
+        private bool downloadVideo()
         {
 
             int downloadedSize = 0;
@@ -191,6 +189,8 @@ namespace TubePlayer.Classes
                     r = new BinaryReader(s);
 
                     fs = File.OpenWrite("Data\\" + this._FileLocation);
+                    // Cuts off what an older file of the same name holds past this point.
+                    fs.SetLength(downloadedSize);
                     fs.Position = downloadedSize;
                     
                     wr = new BinaryWriter(fs);
@@ -220,7 +220,7 @@ namespace TubePlayer.Classes
                         if (LoadingProgressChanged != null)
                             LoadingProgressChanged(percentProgress);
                     }
-                    return;
+                    return true;
                 }
                 catch (Exception)
                 {
@@ -242,6 +242,7 @@ namespace TubePlayer.Classes
                     if (fs != null) fs.Close();
                 }
             }
+            return false;
         }
 
         #endregion

@@ -36,9 +36,9 @@ namespace MyTubePlayer.Classes.URLProcessors
             System.Text.UTF8Encoding utf8 = new System.Text.UTF8Encoding();
             string HTMLl = utf8.GetString(pageData);
 
-            Regex URLRE2 = new Regex(@"<title>(.+)</title>");
+            Regex URLRE2 = new Regex(@"<title>(.+?)</title>", RegexOptions.Singleline);
             Match MatherURLRE2 = URLRE2.Match(HTMLl);
-            if (MatherURLRE2.Groups.Count > 0)
+            if (MatherURLRE2.Success)
             {
                 _DataHolder.FileTitle = MatherURLRE2.Groups[1].Value;
                 _DataHolder.FileTitle = Utils.FixFileTitle(_DataHolder.FileTitle);
