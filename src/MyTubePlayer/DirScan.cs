@@ -70,12 +70,24 @@ namespace MyTubePlayer
             CreateHandle();
             
             // The walk runs on a thread-pool thread, so the modal dialog below keeps the UI
-            // responsive while files are found.
-            d.BeginInvoke(InitialFir, null, null);
+            // responsive while files are found. It closes the dialog when it ends.
+            d.BeginInvoke(InitialFir, delegate
+            {
+                try
+                {
+                    this.Invoke(new MethodInvoker(Close));
+                }
+                catch
+                {
+                }
+            }, null);
 
             // Let user watch the progress
 
             ShowDialog();
+
+            // However the dialog was closed, the walk stops at its next event.
+            _NeedCancel = true;
 
             Close();
         }

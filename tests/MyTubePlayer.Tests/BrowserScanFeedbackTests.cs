@@ -32,19 +32,18 @@ namespace MyTubePlayer.Tests
                 using (Timer timer = new Timer())
                 {
                     Label found = Window.Find<Label>(scan, "labelFileFound");
-                    DateTime until = DateTime.Now.AddSeconds(30);
-                    timer.Interval = 50;
+                    bool cancelled = false;
+                    timer.Interval = 30000;
                     timer.Tick += (sender, e) =>
                     {
-                        if (found.Text == "FLV files found: 2" || DateTime.Now > until)
-                        {
-                            Window.Find<Button>(scan, "buttonCancel").PerformClick();
-                        }
+                        cancelled = true;
+                        Window.Find<Button>(scan, "buttonCancel").PerformClick();
                     };
                     scan.VideoDB = db;
                     scan.InitialFir = Path.Combine(folder.Path, "tree");
                     timer.Start();
                     scan.Run();
+                    Assert.False(cancelled);
                     Assert.Equal("FLV files found: 2", found.Text);
                 }
 
