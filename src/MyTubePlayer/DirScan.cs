@@ -24,19 +24,19 @@ namespace MyTubePlayer
             }
         }
 
-        public string InitialFir
+        public string InitialDir
         {
             get
             {
-                return _InitialFir;
+                return _InitialDir;
             }
             set
             {
-                _InitialFir = value;
+                _InitialDir = value;
             }
         }
 
-        string _InitialFir = "";
+        string _InitialDir = "";
         string _CurrentDir = "";
         bool   _NeedCancel = false;
 
@@ -71,7 +71,7 @@ namespace MyTubePlayer
             
             // The walk runs on a thread-pool thread, so the modal dialog below keeps the UI
             // responsive while files are found. It closes the dialog when it ends.
-            d.BeginInvoke(InitialFir, delegate
+            d.BeginInvoke(InitialDir, delegate
             {
                 try
                 {

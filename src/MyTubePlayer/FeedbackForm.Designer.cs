@@ -26,7 +26,7 @@ namespace MyTubePlayer
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FeedbackForm));
             this.tbMessage = new System.Windows.Forms.TextBox();
-            this.btSand = new System.Windows.Forms.Button();
+            this.btSend = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // tbMessage
@@ -41,18 +41,18 @@ namespace MyTubePlayer
             this.tbMessage.Size = new System.Drawing.Size(520, 192);
             this.tbMessage.TabIndex = 0;
             // 
-            // btSand
+            // btSend
             // 
-            this.btSand.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btSand.BackColor = System.Drawing.Color.LightGray;
-            this.btSand.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btSand.Location = new System.Drawing.Point(414, 201);
-            this.btSand.Name = "btSand";
-            this.btSand.Size = new System.Drawing.Size(88, 23);
-            this.btSand.TabIndex = 1;
-            this.btSand.Text = "Send";
-            this.btSand.UseVisualStyleBackColor = false;
-            this.btSand.Click += new System.EventHandler(this.btSand_Click);
+            this.btSend.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btSend.BackColor = System.Drawing.Color.LightGray;
+            this.btSend.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btSend.Location = new System.Drawing.Point(414, 201);
+            this.btSend.Name = "btSend";
+            this.btSend.Size = new System.Drawing.Size(88, 23);
+            this.btSend.TabIndex = 1;
+            this.btSend.Text = "Send";
+            this.btSend.UseVisualStyleBackColor = false;
+            this.btSend.Click += new System.EventHandler(this.btSend_Click);
             // 
             // FeedbackForm
             // 
@@ -60,7 +60,7 @@ namespace MyTubePlayer
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Silver;
             this.ClientSize = new System.Drawing.Size(527, 227);
-            this.Controls.Add(this.btSand);
+            this.Controls.Add(this.btSend);
             this.Controls.Add(this.tbMessage);
             this.ForeColor = System.Drawing.SystemColors.ControlText;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -75,6 +75,6 @@ namespace MyTubePlayer
         #endregion
 
         private System.Windows.Forms.TextBox tbMessage;
-        private System.Windows.Forms.Button btSand;
+        private System.Windows.Forms.Button btSend;
     }
 }

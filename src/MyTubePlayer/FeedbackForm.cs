@@ -14,7 +14,7 @@ namespace MyTubePlayer
         /// Any failure while saving is swallowed, so the form always closes whether or not the
         /// feedback was stored.
         /// </summary>
-        private void btSand_Click(object sender, EventArgs e)
+        private void btSend_Click(object sender, EventArgs e)
         {
             try
             {

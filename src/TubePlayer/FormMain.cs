@@ -107,10 +107,10 @@ namespace TubePlayer
             progressBarDownload.Value = currPercent;
         }
 
-        private void DownloadEnded(object sender, bool IsSucess)
+        private void DownloadEnded(object sender, bool IsSuccess)
         {
             VideoDownloader downloader = (VideoDownloader)sender;
-            if (!IsSucess)
+            if (!IsSuccess)
             {
                 labelStatus.Text = "Download failed: " + downloader.OriginalURL;
                 return;
@@ -152,7 +152,7 @@ namespace TubePlayer
                 using (DirScan scan = new DirScan())
                 {
                     scan.VideoDB = _videoDB;
-                    scan.InitialFir = dialog.SelectedPath;
+                    scan.InitialDir = dialog.SelectedPath;
                     scan.Run();
                 }
             }

@@ -40,7 +40,7 @@ namespace MyTubePlayer.Tests
                         Window.Find<Button>(scan, "buttonCancel").PerformClick();
                     };
                     scan.VideoDB = db;
-                    scan.InitialFir = Path.Combine(folder.Path, "tree");
+                    scan.InitialDir = Path.Combine(folder.Path, "tree");
                     timer.Start();
                     scan.Run();
                     Assert.False(cancelled);
@@ -81,7 +81,7 @@ namespace MyTubePlayer.Tests
             {
                 form.Show();
                 Window.Find<TextBox>(form, "tbMessage").Text = "Works well";
-                Window.Find<Button>(form, "btSand").PerformClick();
+                Window.Find<Button>(form, "btSend").PerformClick();
 
                 Assert.Contains("SaveFeedback(feedbackMessage=Works well)", _sites.Log.ToString());
                 Assert.False(form.Visible);

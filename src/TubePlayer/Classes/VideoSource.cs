@@ -18,7 +18,7 @@ namespace TubePlayer.Classes
     /// <summary>
     /// Raised when loading finishes; the flag tells whether it succeeded.
     /// </summary>
-    public delegate void LoadEndEventHandler(object sender, bool IsSucess);
+    public delegate void LoadEndEventHandler(object sender, bool IsSuccess);
     /// <summary>
     /// currPercent carries the progress of the current load as a percentage.
     /// </summary>

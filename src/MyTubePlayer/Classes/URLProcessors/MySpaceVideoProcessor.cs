@@ -32,10 +32,10 @@ namespace MyTubePlayer.Classes.URLProcessors
             MyWebClient wDClient = new MyWebClient();
             Byte[] pageData = wDClient.DownloadData(TargetURL);
             System.Text.UTF8Encoding utf8 = new System.Text.UTF8Encoding();
-            string HTMLl = utf8.GetString(pageData);
+            string HTML = utf8.GetString(pageData);
 
             Regex URLRE2 = new Regex(@"<title>(.+?)</title>", RegexOptions.Singleline);
-            Match MatherURLRE2 = URLRE2.Match(HTMLl);
+            Match MatherURLRE2 = URLRE2.Match(HTML);
             if (MatherURLRE2.Success)
             {
                 _DataHolder.FileTitle = MatherURLRE2.Groups[1].Value;

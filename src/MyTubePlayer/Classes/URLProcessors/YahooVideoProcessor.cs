@@ -35,9 +35,9 @@ namespace MyTubePlayer.Classes.URLProcessors
             MyWebClient wDClient = new MyWebClient();
             Byte[] pageData = wDClient.DownloadData(URL);
             System.Text.UTF8Encoding utf8 = new System.Text.UTF8Encoding();
-            string HTMLl = utf8.GetString(pageData);
+            string HTML = utf8.GetString(pageData);
 
-            return HTMLl;
+            return HTML;
         }
 
         private void processHTML()
@@ -47,10 +47,10 @@ namespace MyTubePlayer.Classes.URLProcessors
             MyWebClient wDClient = new MyWebClient();
             Byte[] pageData = wDClient.DownloadData(TargetURL);
             System.Text.UTF8Encoding utf8 = new System.Text.UTF8Encoding();
-            string HTMLl = utf8.GetString(pageData);
+            string HTML = utf8.GetString(pageData);
 
             Regex URLRE2 = new Regex(@"<title>(.+?)</title>", RegexOptions.Singleline);
-            Match MatherURLRE2 = URLRE2.Match(HTMLl);
+            Match MatherURLRE2 = URLRE2.Match(HTML);
             if (MatherURLRE2.Success)
             {
                 _DataHolder.FileTitle = MatherURLRE2.Groups[1].Value;
@@ -65,15 +65,15 @@ namespace MyTubePlayer.Classes.URLProcessors
             URLRE2 = new Regex(@"var\sy_up_id\s=\s([0-9]+);");
             // The number after "var y_up_id =" is the node_id for getSequence. Without it, the
             // request is still sent with an empty node_id.
-            MatherURLRE2 = URLRE2.Match(HTMLl);
+            MatherURLRE2 = URLRE2.Match(HTML);
 
-            string nodeId2 = "";
+            string nodeId = "";
             if (MatherURLRE2.Groups.Count > 0)
             {
-                nodeId2 = MatherURLRE2.Groups[1].Value;
+                nodeId = MatherURLRE2.Groups[1].Value;
             }
 
-            string urlGetSequence = @"http://cosmos.bcst.yahoo.com/ver/21/process/getSequence.php?&node_id=" + nodeId2 + @"&tech=flv&bitrate=765&eventID=0&chid=0&s=&output=json&bw=765&ptr=playerAPI&ck=57324&callback=y_up.playlist._receive";
+            string urlGetSequence = @"http://cosmos.bcst.yahoo.com/ver/21/process/getSequence.php?&node_id=" + nodeId + @"&tech=flv&bitrate=765&eventID=0&chid=0&s=&output=json&bw=765&ptr=playerAPI&ck=57324&callback=y_up.playlist._receive";
             string htmlGetSequence = HtmlRequest(urlGetSequence);
 
             //Get URL to swf
