@@ -57,8 +57,8 @@ namespace MyTubePlayer.Classes.URLProcessors
             // The ID needs at least five characters, and shorter IDs throw here. For "123456789":
             // Folder1 is "98" (the last two digits reversed), Folder2 is "76", and Folder3 is the
             // first length-5 characters, "1234", padded below to "0001234".
-            Folder1 = VideoID[VideoID.Length - 1].ToString() + VideoID[VideoID.Length - 2]; ;
-            Folder2 = VideoID[VideoID.Length - 3].ToString() + VideoID[VideoID.Length - 4]; ;
+            Folder1 = VideoID[VideoID.Length - 1].ToString() + VideoID[VideoID.Length - 2];
+            Folder2 = VideoID[VideoID.Length - 3].ToString() + VideoID[VideoID.Length - 4];
             Folder3 = VideoID.Substring(0, VideoID.Length - 5);
 
             while (Folder3.Length < 7)

@@ -16,8 +16,8 @@ namespace MyTubePlayer.Classes.URLProcessors
             // input's length: "a/b.c" gives "a b c".
             for (int t = 0; t < FileName.Length; t++)
             {
-                char tmp1 = FileName[t];
-                if ((tmp1 >= 'a' && tmp1 <= 'z') || (tmp1 >= 'A' && tmp1 <= 'Z') || (tmp1 >= '0' && tmp1 <= '9'))
+                char ch = FileName[t];
+                if ((ch >= 'a' && ch <= 'z') || (ch >= 'A' && ch <= 'Z') || (ch >= '0' && ch <= '9'))
                 {
                     FileNameR = FileNameR + FileName[t];
                 }
@@ -27,9 +27,7 @@ namespace MyTubePlayer.Classes.URLProcessors
                 }
             }
 
-            FileName = FileNameR;
-
-            return FileName;
+            return FileNameR;
         }
     }
 }

@@ -35,9 +35,7 @@ namespace MyTubePlayer.Classes.URLProcessors
             MyWebClient wDClient = new MyWebClient();
             Byte[] pageData = wDClient.DownloadData(URL);
             System.Text.UTF8Encoding utf8 = new System.Text.UTF8Encoding();
-            string HTML = utf8.GetString(pageData);
-
-            return HTML;
+            return utf8.GetString(pageData);
         }
 
         private void processHTML()
